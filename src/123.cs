@@ -220,6 +220,8 @@ public class TheCode : UnityEngine.MonoBehaviour
                 this.savePath = UnityEngine.Application.persistentDataPath.Replace("polygonstrike.app/Data", "Documents");
             }
         }
+        this.tenAmount = this.loadAmount("/tenAmount.dat");
+        this.thirtyAmount = this.loadAmount("/thirtyAmount.dat");
         this.ScoreSaveObj = UnityEngine.GameObject.Find("ScoreSave");
         this.ScoreSave = ((ScoreSave)(this.ScoreSaveObj.GetComponent("ScoreSave")));
         // camPos is the world point for the camera's local x and y read as screen coordinates.
@@ -240,6 +242,23 @@ public class TheCode : UnityEngine.MonoBehaviour
     
     public virtual void updateTheme()
     {
+    }
+    
+    /// <summary>
+    /// Reads back a boost count that speedUp10 or speedUp30 wrote under savePath. No file, no charge.
+    /// </summary>
+    public virtual int loadAmount(string fileName)
+    {
+        string path = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.savePath, fileName);
+        if(!System.IO.File.Exists(path))
+        {
+            return 0;
+        }
+        System.IO.FileStream file = System.IO.File.Open(path, System.IO.FileMode.Open);
+        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+        int amount = ((int)(formatter.Deserialize(file)));
+        file.Close();
+        return amount;
     }
     
     public virtual void Update()
@@ -534,7 +553,6 @@ public class TheCode : UnityEngine.MonoBehaviour
                 }
                 if((((circle.position.x + circle.localScale.x) + 2) < this.camPos.x))
                 {
-                    this.circleObs.RemoveAt(index);
                     this.ScoreSave.theScore = (this.ScoreSave.theScore + 1);
                     this.scoreText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Score: ", this.ScoreSave.theScore.ToString());
                     UnityEngine.Object.Destroy(circle.gameObject);
