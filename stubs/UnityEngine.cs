@@ -57,7 +57,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T { gameObject = this, name = name };
+            T component = new T { gameObject = this };
             components.Add(component);
             return component;
         }
@@ -101,17 +101,17 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
+        public float z;
     }
 
     public struct Color
     {
-        public float r, g, b, a;
+        public float a;
     }
 
     public class Material
     {
-        public Color color = new Color { r = 1, g = 1, b = 1, a = 1 };
+        public Color color = new Color { a = 1 };
     }
 
     public class Renderer : Component
@@ -148,7 +148,7 @@ namespace UnityEngine
         public static int width, height;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Stationary, Ended }
 
     public struct Touch
     {
