@@ -268,10 +268,9 @@ public class TheCode : UnityEngine.MonoBehaviour
         UnityEngine.Quaternion playerRotation = this.player.rotation;
         playerRotation.z = 0;
         this.player.rotation = playerRotation;
-        // A boost ends only when the score gained since it started is exactly 10 (or 30 below).
-        // The check runs every frame and each passing obstacle adds one point, so the count
-        // reaches that value on some frame.
-        if((this.isTenFast && ((this.ScoreSave.theScore - this.scoreBeforeStart) == 10)))
+        // A boost ends once the score gained since it started reaches 10 (or 30 below). Obstacles
+        // that pass in the same frame can carry the count past that value.
+        if((this.isTenFast && ((this.ScoreSave.theScore - this.scoreBeforeStart) >= 10)))
         {
             this.isTenFast = false;
             UnityEngine.Color playerColor = this.player.GetComponent<UnityEngine.Renderer>().material.color;
@@ -292,7 +291,7 @@ public class TheCode : UnityEngine.MonoBehaviour
         }
         else
         {
-            if((this.isThirtyFast && ((this.ScoreSave.theScore - this.scoreBeforeStart) == 30)))
+            if((this.isThirtyFast && ((this.ScoreSave.theScore - this.scoreBeforeStart) >= 30)))
             {
                 this.isThirtyFast = false;
                 UnityEngine.Color playerColor = this.player.GetComponent<UnityEngine.Renderer>().material.color;
@@ -575,7 +574,7 @@ public class TheCode : UnityEngine.MonoBehaviour
         position.x = (position.x - (this.obsSize.x / 2));
         position.y = (position.y + this.obsSize.y);
         float[] offsets = new float[]{-4f, 3f, -2.5f, 1f, 1.8f, -2f};
-        int offsetIndex = UnityEngine.Random.Range(0, 5);
+        int offsetIndex = UnityEngine.Random.Range(0, 6);
         position.y = (position.y - offsets[offsetIndex]);
         obstacle.position = position;
         this.circleObs.Add(obstacle);
@@ -591,7 +590,7 @@ public class TheCode : UnityEngine.MonoBehaviour
         position.z = 0;
         position.x = (position.x - (this.obsSize.x / 2));
         float[] offsets = new float[]{4f, 3f, -2.5f, 1f, 1.8f, -2f};
-        int offsetIndex = UnityEngine.Random.Range(0, 5);
+        int offsetIndex = UnityEngine.Random.Range(0, 6);
         position.y = ((this.camPos.y * -1) - offsets[offsetIndex]);
         obstacle.position = position;
         this.objects.Add(obstacle);
@@ -606,7 +605,7 @@ public class TheCode : UnityEngine.MonoBehaviour
         position.z = 0;
         position.x = ((this.camPos.x * -1) - (this.obsSize.x / 2));
         float[] offsets = new float[]{4f, 3f, -2.5f, 1f, 1.8f, -2f};
-        int offsetIndex = UnityEngine.Random.Range(0, 5);
+        int offsetIndex = UnityEngine.Random.Range(0, 6);
         position.y = (this.camPos.y + offsets[offsetIndex]);
         obstacle.position = position;
         this.objects.Add(obstacle);
@@ -634,7 +633,7 @@ public class TheCode : UnityEngine.MonoBehaviour
         position.z = 0;
         position.x = ((this.camPos.x * -1) / 0.9f);
         float[] offsets = new float[]{4f, 3f, -2.5f, 1f, 1.8f, -2f};
-        int offsetIndex = UnityEngine.Random.Range(0, 5);
+        int offsetIndex = UnityEngine.Random.Range(0, 6);
         position.y = (((this.camPos.y * -1) + this.obsSize.y) + offsets[offsetIndex]);
         obstacle.position = position;
         this.evilObsT.Add(obstacle);
@@ -663,7 +662,7 @@ public class TheCode : UnityEngine.MonoBehaviour
             UnityEngine.Color trailColor = this.trail.GetComponent<UnityEngine.TrailRenderer>().material.color;
             trailColor.a = 0.4f;
             this.trail.GetComponent<UnityEngine.TrailRenderer>().material.color = trailColor;
-            // Recording the score here lets Update end the boost after exactly 10 more points.
+            // Recording the score here lets Update end the boost once 10 more points are gained.
             // While it runs, obstacles move at 3 units per frame and spawn every 0.5 s.
             this.scoreBeforeStart = this.ScoreSave.theScore;
             this.isTenFast = true;

@@ -236,6 +236,12 @@ public class JobTests
         Assert.Equal(1f, Alpha(Code.player));
         Assert.Equal(1f, Alpha(Code.trail.transform));
         AssertPlayerAt(-1.40625f, 0);
+        engine.Hit("10ScoreBoost");
+        Score = 19;
+        Code.createObs2();
+        Code.createObs2();
+        engine.Frames(5);
+        Assert.False(Code.isTenFast);
     }
 
     [Fact]
